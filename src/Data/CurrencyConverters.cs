@@ -59,7 +59,7 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
         {
             // This puts back the default delegate and throws away any replacement assigned to
             // HideCurrencySymbolFn. The setting is read again on every call, not cached.
-            HideCurrencySymbolFn = () => VALNEVIK.Huxley.RF.API.Data.CompanySettings.Instance.HideCurrencyOnReports;
+            HideCurrencySymbolFn = () => CompanySettings.Instance.HideCurrencyOnReports;
         }
 
         #endregion 
@@ -69,7 +69,7 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
         /// <summary>
         /// Determines whether the currency symbol is hidden on reports.
         /// </summary>
-        public static Func<bool> HideCurrencySymbolFn = () => VALNEVIK.Huxley.RF.API.Data.CompanySettings.Instance.HideCurrencyOnReports;
+        public static Func<bool> HideCurrencySymbolFn = () => CompanySettings.Instance.HideCurrencyOnReports;
 
         #endregion 
 
