@@ -1,7 +1,12 @@
+using System;
+using System.IO;
+using System.IO.Packaging;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Documents;
 using System.Windows;
+using System.Windows.Xps.Packaging;
+using VALNEVIK.Huxley.RF.Core.Services.Utils;
 
 namespace VALNEVIK.Huxley.RF.Core.Services.DocumentUtils
 {
@@ -18,10 +23,31 @@ namespace VALNEVIK.Huxley.RF.Core.Services.DocumentUtils
         /// <returns></returns>
         public static FlowDocument ToFlowDocument(FrameworkElement uiContainer)
         {
-            // The child count is read and discarded, and no document is built yet, so callers
-            // always get null back.
-            VisualTreeHelper.GetChildrenCount(uiContainer);
-            return null;
+            var flowDocument = new FlowDocument();
+            AddTextBoxParagraphs(uiContainer, flowDocument);
+            return flowDocument;
+        }
+
+        /// <summary>
+        /// Walks the visual tree under the element and adds a paragraph for each text box, in tree order
+        /// </summary>
+        /// <param name="element">The element whose children are walked</param>
+        /// <param name="flowDocument">The document that gets the paragraphs</param>
+        private static void AddTextBoxParagraphs(DependencyObject element, FlowDocument flowDocument)
+        {
+            for (var i = 0; i < VisualTreeHelper.GetChildrenCount(element); i++)
+            {
+                var child = VisualTreeHelper.GetChild(element, i);
+                var textBox = child as TextBox;
+                if (textBox != null)
+                {
+                    flowDocument.Blocks.Add(TextBoxToParagraph(textBox));
+                }
+                else
+                {
+                    AddTextBoxParagraphs(child, flowDocument);
+                }
+            }
         }
 
         /// <summary>
@@ -31,7 +57,12 @@ namespace VALNEVIK.Huxley.RF.Core.Services.DocumentUtils
         /// <returns>the paginated document</returns>
         public static IDocumentPaginatorSource ToFixDocument(FlowDocument flowDocument)
         {
-            return null;
+            var xpsBytes = XpsManager.ConvertToXps(((IDocumentPaginatorSource)flowDocument).DocumentPaginator);
+            var package = Package.Open(new MemoryStream(xpsBytes), FileMode.Open, FileAccess.Read);
+            var packageUri = new Uri("pack://" + Guid.NewGuid() + ".xps");
+            PackageStore.AddPackage(packageUri, package);
+            var xpsDocument = new XpsDocument(package, CompressionOption.Maximum, packageUri.AbsoluteUri);
+            return xpsDocument.GetFixedDocumentSequence();
         }
 
         /// <summary>
