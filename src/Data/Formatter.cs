@@ -23,13 +23,13 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
         }
 
         /// <summary>
-        /// Cached on first use, so later culture changes do not reach this pattern even with
-        /// AutoRefresh on.
+        /// Read again on each access while AutoRefresh is on; otherwise cached on first use, so
+        /// later culture changes do not reach this pattern.
         /// </summary>
-        public string ShortDatePattern { get { return _shortDatePattern ??
+        public string ShortDatePattern { get { return (AutoRefresh ? null : _shortDatePattern) ??
                 (_shortDatePattern = Locale.DateTimeFormat.ShortDatePattern); } }
 
-        public string ShortTimePattern { get { return _shortTimePattern ??
+        public string ShortTimePattern { get { return (AutoRefresh ? null : _shortTimePattern) ??
                 (_shortTimePattern = Locale.DateTimeFormat.ShortTimePattern); } }
 
         public string ShortDateTimePattern { get { return ShortDatePattern + " " + ShortTimePattern; } }
