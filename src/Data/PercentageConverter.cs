@@ -54,9 +54,8 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
             {
                 if (!v.HasValue)
                 {
-                    // Null gives the literal "default". Any other non-numeric value is shown as it
-                    // is.
-                    return value == null ? "default" : value.ToString();
+                    // Null gives null. Any other non-numeric value is shown as it is.
+                    return value == null ? null : value.ToString();
                 }
 
                 // Zero is reported as not available rather than as 0%.
