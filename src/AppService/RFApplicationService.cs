@@ -122,11 +122,12 @@ namespace VALNEVIK.Huxley.RF.Core.Services.AppService
 
 		/// <summary>
 		/// Each window is closed through its own dispatcher, because a window may only be touched
-		/// from the thread that created it.
+		/// from the thread that created it. The windows are copied first, as a window that closes
+		/// may unregister itself.
 		/// </summary>
 		public static void ReleaseResourcesForPreviousSecondaryThread()
 		{
-			foreach (var window in ApplicationWindows.OfType<Window>())
+			foreach (var window in ApplicationWindows.OfType<Window>().ToList())
 			{
 				if (window != null)
 				{
