@@ -60,7 +60,7 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 
 			Document.DocumentPaginator.PageSize = byThisSize.Value;
 
-			foreach (RFPrintPage page in Pages)
+			foreach (RFPrintPage page in Pages ?? Enumerable.Empty<RFPrintPage>())
 			{
 				PageContent pageContent = new PageContent();
 
