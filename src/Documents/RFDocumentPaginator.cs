@@ -115,8 +115,8 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 			{
 				return rect;
 			}
-			return new Rect(rect.Left + RFDocument.PageMargin.Left + RFDocument.PageMargin.Right,
-								 rect.Top + RFDocument.PageMargin.Top + RFDocument.PageMargin.Bottom, rect.Width,
+			return new Rect(rect.Left + RFDocument.PageMargin.Left,
+								 rect.Top + RFDocument.PageMargin.Top, rect.Width,
 								 rect.Height);
 		}
 
