@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
 using VALNEVIK.Huxley.RF.API.Core.Presentation.Windows;
+using VALNEVIK.Huxley.RF.API.Core.Services;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.VersionIndependent.Utilities.Logging;
 
@@ -53,7 +54,7 @@ namespace VALNEVIK.Huxley.RF.Core.Services.AppService
         /// Services come from the active window's workspace, so the result is null when no window
         /// is active or the requested service is not of type S.
         /// </summary>
-        public static S GetRFService<S>() where S : class, VALNEVIK.Huxley.RF.API.Core.Services.IRFService
+        public static S GetRFService<S>() where S : class, IRFService
         {
             if (ActiveAppWindow != null && ActiveAppWindow.WorkspaceViewModel != null)
             {
@@ -66,23 +67,23 @@ namespace VALNEVIK.Huxley.RF.Core.Services.AppService
         /// Unlike GetRFService this uses the given window rather than the active one; ownerWindow
         /// must not be null.
         /// </summary>
-        public static VALNEVIK.Huxley.RF.API.Core.Services.IRFCommandService GetCommandService(IRFApplicationWindow ownerWindow)
+        public static IRFCommandService GetCommandService(IRFApplicationWindow ownerWindow)
         {
             if (ownerWindow.WorkspaceViewModel != null)
             {
-                return ownerWindow.WorkspaceViewModel.GetService(typeof(VALNEVIK.Huxley.RF.API.Core.Services.IRFCommandService)) as VALNEVIK.Huxley.RF.API.Core.Services.IRFCommandService;
+                return ownerWindow.WorkspaceViewModel.GetService(typeof(IRFCommandService)) as IRFCommandService;
             }
             return null;
         }
 
-        public static VALNEVIK.Huxley.RF.API.Core.Services.IRFCommandService CommandService
+        public static IRFCommandService CommandService
 	    {
-	        get { return GetRFService<VALNEVIK.Huxley.RF.API.Core.Services.IRFCommandService>(); }
+	        get { return GetRFService<IRFCommandService>(); }
 	    }
 
-	    public static VALNEVIK.Huxley.RF.API.Core.Services.IRFComponentSelectionService SelectionService
+	    public static IRFComponentSelectionService SelectionService
 	    {
-	        get { return GetRFService<VALNEVIK.Huxley.RF.API.Core.Services.IRFComponentSelectionService>(); }
+	        get { return GetRFService<IRFComponentSelectionService>(); }
 	    }
 
 		public static string LocalMachineAllUsersApplicationDataPath { get; set; }
@@ -135,10 +136,8 @@ namespace VALNEVIK.Huxley.RF.Core.Services.AppService
 					var dispatcher = window.Dispatcher;
 					if (dispatcher != null)
 					{
-						// Copied to a local so the delegate holds this iteration's window.
-						var relativeWindow = window;
 						// Invoke blocks until the close has run on that window's thread.
-						dispatcher.Invoke(DispatcherPriority.Normal, new Action(relativeWindow.Close));
+						dispatcher.Invoke(DispatcherPriority.Normal, new Action(window.Close));
 					}
 				}
 			}
