@@ -254,7 +254,7 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
             var suffixValue = GetNumberSuffix(v.Value);
             // The sign is carried only by the suffix. Under an en-GB culture, -12.5 gives
             // "£12.50cr" and 12.5 gives "£12.50  ". Zero counts as positive.
-            v = System.Math.Abs(v.Value);
+            v = Math.Abs(v.Value);
             var result = (v.Value.ToString("c") + suffixValue);
             return RemoveCurrencySymbol(result);
         }

@@ -1,5 +1,6 @@
 using VALNEVIK.Huxley.RF.API.Core.General;
 using VALNEVIK.Huxley.RF.API.Data;
+using VALNEVIK.Huxley.RF.Resources.Languages;
 using System;
 using System.Windows.Data;
 using System.Globalization;
@@ -59,14 +60,16 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
                 }
 
                 // Zero is reported as not available rather than as 0%.
-                if (v == 0 && v != null)
+                if (v == 0)
                 {
- return Huxley.RF.Resources.Languages.RFStrings.Report_Text_NotAvailable;
- }var  v1dp=System.Math.Round(v.Value, 1, MidpointRounding.AwayFromZero);
+                    return RFStrings.Report_Text_NotAvailable;
+                }
 
- // The value is rounded away from zero, so 12.35 becomes 12.4. How many decimals appear depends on
- // the NumberFormatInfo supplied.
- return v1dp.ToString("N", CalculationUtility.GetNumberFormatInfo()) + "%";
+                var v1dp = Math.Round(v.Value, 1, MidpointRounding.AwayFromZero);
+
+                // The value is rounded away from zero, so 12.35 becomes 12.4. How many decimals
+                // appear depends on the NumberFormatInfo supplied.
+                return v1dp.ToString("N", CalculationUtility.GetNumberFormatInfo()) + "%";
             }
             // The value is not multiplied by 100, so 0.5 becomes "0.50%". Without a parameter, a
             // missing value gives null.
