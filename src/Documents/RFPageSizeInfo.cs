@@ -16,8 +16,7 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 		{
 			get
 			{
-				Thickness pageMargin = PageMargin;
-				return new Rect(pageMargin.Left, PageMargin.Top, PageSize.Width - PageMargin.Left - PageMargin.Right, PageSize.Height - PageMargin.Top - PageMargin.Bottom);
+				return new Rect(PageMargin.Left, PageMargin.Top, PageSize.Width - PageMargin.Left - PageMargin.Right, PageSize.Height - PageMargin.Top - PageMargin.Bottom);
 			}
 		}
 

@@ -70,12 +70,12 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 		public double Width
 		{
 			// E.g. 150 percent gives 1.5.
-			get { return (double)WidthPercentage / Multiplier; }
+			get { return WidthPercentage / Multiplier; }
 		}
 
 		public double Height
 		{
-			get { return (double)HeightPercentage / Multiplier; }
+			get { return HeightPercentage / Multiplier; }
 		}
 
 		public bool IsNormal

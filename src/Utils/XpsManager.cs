@@ -54,7 +54,7 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Utils
         {
             using (MemoryStream stream = new MemoryStream())
             {
-                using (var package = System.IO.Packaging.Package.Open(stream, FileMode.Create))
+                using (var package = Package.Open(stream, FileMode.Create))
                 {
                     var xpsDoc = new XpsDocument(package);
                     try
