@@ -1,4 +1,6 @@
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 using VALNEVIK.Huxley.RF.API.Core.Presentation.Components;
 
 namespace VALNEVIK.Huxley.RF.Core.Services.Documents
@@ -32,43 +34,43 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 				PART_OuterBorder.Padding = PageSizeInfo.PageMargin;
 				PART_HeaderContainer.Height = PageSizeInfo.HeaderHeight;
 				PART_FooterContainer.Height = PageSizeInfo.FooterHeight;
-				Background = System.Windows.Media.Brushes.Transparent;
+				Background = Brushes.Transparent;
 			}
 		}
 
-		protected virtual void OnPrintPageLoaded(object sender, System.Windows.RoutedEventArgs e)
+		protected virtual void OnPrintPageLoaded(object sender, RoutedEventArgs e)
 		{
 		}
 
 
 		private void InitialiseComponents()
 		{
-			PART_OuterBorder = new System.Windows.Controls.Border() { Background = System.Windows.Media.Brushes.Transparent };
+			PART_OuterBorder = new Border() { Background = Brushes.Transparent };
 
 			// Set up the OuterGrid
-			PART_OuterGrid = new Grid() { Background = System.Windows.Media.Brushes.Transparent };
+			PART_OuterGrid = new Grid() { Background = Brushes.Transparent };
 			// Header and footer rows size to their content while the body row takes the remaining
 			// height.
-			PART_OuterGrid.RowDefinitions.Add(new RowDefinition() { Height = new System.Windows.GridLength(1, System.Windows.GridUnitType.Auto) });
-			PART_OuterGrid.RowDefinitions.Add(new RowDefinition() { Height = new System.Windows.GridLength(1, System.Windows.GridUnitType.Star) });
-			PART_OuterGrid.RowDefinitions.Add(new RowDefinition() { Height = new System.Windows.GridLength(1, System.Windows.GridUnitType.Auto) });
+			PART_OuterGrid.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Auto) });
+			PART_OuterGrid.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) });
+			PART_OuterGrid.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Auto) });
 
 			// Set up HeaderContainer
 			PART_HeaderContainer = new Grid();
 			PART_HeaderContainer.SetValue(Grid.RowProperty, 0);
-			PART_HeaderContainer.Background = System.Windows.Media.Brushes.Transparent;
+			PART_HeaderContainer.Background = Brushes.Transparent;
 			PART_OuterGrid.Children.Add(PART_HeaderContainer);
 
 			// Set up FooterContainer
 			PART_FooterContainer = new Grid();
 			PART_FooterContainer.SetValue(Grid.RowProperty, 2);
-			PART_FooterContainer.Background = System.Windows.Media.Brushes.Transparent;
+			PART_FooterContainer.Background = Brushes.Transparent;
 			PART_OuterGrid.Children.Add(PART_FooterContainer);
 
 			// Set up the BodyContainer
 			PART_BodyContainer = new Grid();
 			PART_BodyContainer.SetValue(Grid.RowProperty, 1);
-			PART_BodyContainer.Background = System.Windows.Media.Brushes.Transparent;
+			PART_BodyContainer.Background = Brushes.Transparent;
 			// The body is added last but sits in row 1, between header and footer.
 			PART_OuterGrid.Children.Add(PART_BodyContainer);
 
@@ -91,11 +93,11 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 
 		public RFPageSizeInfo PageSizeInfo { get; private set; }
 
-		public System.Windows.UIElement HeaderVisual { get; set; }
+		public UIElement HeaderVisual { get; set; }
 
-		public System.Windows.UIElement FooterVisual { get; set; }
+		public UIElement FooterVisual { get; set; }
 
-		public System.Windows.UIElement BodyVisual { get; set; }
+		public UIElement BodyVisual { get; set; }
 
 		/// <summary>
 		/// Each visual replaces its container's content only when set; a null leaves whatever was
