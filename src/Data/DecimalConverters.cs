@@ -88,10 +88,10 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
                 return (DateTime)obj;
             }
 
-            DateTime then;
+            DateTime parsed;
             // Non-DateTime values go through their string form and are parsed with the current
             // culture.
-            return DateTime.TryParse(obj.ToString(), out then) ? then : (DateTime?)null;
+            return DateTime.TryParse(obj.ToString(), out parsed) ? parsed : (DateTime?)null;
         }
 
         #endregion 
@@ -122,10 +122,10 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
                 return (decimal)(double)obj;
             }
 
-            decimal then;
+            decimal parsed;
             // Other types, such as int or string, go through ToString and are parsed with the
             // current culture. Text like "abc" gives null.
-            return decimal.TryParse(obj.ToString(), out then) ? then : (decimal?)null;
+            return decimal.TryParse(obj.ToString(), out parsed) ? parsed : (decimal?)null;
         }
 
         #endregion 
@@ -149,8 +149,8 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
                 return (int)obj;
             }
 
-            int then;
-            return int.TryParse(obj.ToString(), out then) ? then : (int?)null;
+            int parsed;
+            return int.TryParse(obj.ToString(), out parsed) ? parsed : (int?)null;
         }
 
         #endregion 

@@ -89,9 +89,9 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Data
             return PaddedAccountNumber(level, AccountNumber(type, accountNo));
         }
 
-        public string PaddedAccountNumber(int level, string formatterAccountNumber)
+        public string PaddedAccountNumber(int level, string formattedAccountNumber)
         {
-            return PaddedText(level,formatterAccountNumber);
+            return PaddedText(level,formattedAccountNumber);
         }
     }
 }

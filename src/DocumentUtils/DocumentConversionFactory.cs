@@ -95,21 +95,21 @@ namespace VALNEVIK.Huxley.RF.Core.Services.DocumentUtils
         /// Copies the visual appearance properties from the <see cref="Control"/> to the <see cref="Block"/> for scereen to printout conversion.
         /// </summary>
         /// <param name="fromControl">The source control to copy from</param>
-        /// <param name="toTextBlock">The destination control to copy to.</param>
-        private static void CopyAppearanceProperties(Control fromControl, Block toTextBlock)
+        /// <param name="toBlock">The destination control to copy to.</param>
+        private static void CopyAppearanceProperties(Control fromControl, Block toBlock)
         {
-            toTextBlock.FontFamily = fromControl.FontFamily;
-            toTextBlock.FontSize = fromControl.FontSize;
-            toTextBlock.FontStretch = fromControl.FontStretch;
-            toTextBlock.FontStyle = fromControl.FontStyle;
-            toTextBlock.FontWeight = fromControl.FontWeight;
+            toBlock.FontFamily = fromControl.FontFamily;
+            toBlock.FontSize = fromControl.FontSize;
+            toBlock.FontStretch = fromControl.FontStretch;
+            toBlock.FontStyle = fromControl.FontStyle;
+            toBlock.FontWeight = fromControl.FontWeight;
             // The brush instances are assigned directly, so the block and the control share the
             // same Foreground, Background and BorderBrush objects.
-            toTextBlock.Foreground = fromControl.Foreground;
-            toTextBlock.Background = fromControl.Background;
-            toTextBlock.BorderBrush = fromControl.BorderBrush;
+            toBlock.Foreground = fromControl.Foreground;
+            toBlock.Background = fromControl.Background;
+            toBlock.BorderBrush = fromControl.BorderBrush;
             // The BorderThickness only shows when the BorderBrush copied above is not null.
-            toTextBlock.BorderThickness = fromControl.BorderThickness;
+            toBlock.BorderThickness = fromControl.BorderThickness;
         }
 
         /// <summary>

@@ -16,9 +16,9 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 		private DocumentPaginator internalPaginator;
 		private FlowDocument printableDocument;
 
-		public RFDocumentPaginator(RFDocumentPaginatorSource docPaginator, IRFDocument rfDocument)
+		public RFDocumentPaginator(RFDocumentPaginatorSource docPaginatorSource, IRFDocument rfDocument)
 		{
-			DocPaginatorSource = docPaginator;
+			DocPaginatorSource = docPaginatorSource;
 			RFDocument = rfDocument;
 			printableDocument = new FlowDocument();
 			printableDocument.PageWidth = RFDocument.ActualSize.Width;
@@ -75,9 +75,9 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 			pageVisual.Children.Add(watermarkVisual);
 
 			// Header
-			var dhp = new FlowDocument();
-			CreateDocumentHeader(dhp);
-			var dpHeader = ((IDocumentPaginatorSource)dhp).DocumentPaginator;
+			var headerDocument = new FlowDocument();
+			CreateDocumentHeader(headerDocument);
+			var dpHeader = ((IDocumentPaginatorSource)headerDocument).DocumentPaginator;
 			// Header and footer are separate one-page flow documents at full page size, drawn over
 			// the body.
 			dpHeader.PageSize = PageSize;
@@ -93,9 +93,9 @@ namespace VALNEVIK.Huxley.RF.Core.Services.Documents
 			pageVisual.Children.Add(pagePreview.Visual);
 
 			// Footer
-			var dfp = new FlowDocument();
-			CreateDocumentFooter(dfp, pageNumber);
-			var dpFooter = ((IDocumentPaginatorSource)dfp).DocumentPaginator;
+			var footerDocument = new FlowDocument();
+			CreateDocumentFooter(footerDocument, pageNumber);
+			var dpFooter = ((IDocumentPaginatorSource)footerDocument).DocumentPaginator;
 			dpFooter.PageSize = PageSize;
 
 			if (dpFooter != null)
